@@ -85,9 +85,8 @@ namespace SelleTo
         public bool DocumentChanged
         {
             get {
-                // The COM call is compared with 0 and the result is turned into a bool: a nonzero
-                // value gives false and 0 gives true.
-                if (_QWApp.DocFunctions.DocumentChanged != 0) { return false; }
+                // The COM call is nonzero while the document has unsaved changes.
+                if (_QWApp.DocFunctions.DocumentChanged == 0) { return false; }
                 return true;
             }
         }

@@ -100,7 +100,7 @@ namespace SelleTo
         {
             get
             {
-                return _QWApp.DocFunctions.GetDocumentHeaderValue("&AlternateCurrencyIdentifier");
+                return _QWApp.DocFunctions.GetDocumentHeaderValue("AlternateCurrencyIdentifier");
             }
 
             set
