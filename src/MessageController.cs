@@ -15,7 +15,7 @@ namespace SelleTo
                 StartPosition = FormStartPosition.CenterScreen, MinimizeBox = false, MaximizeBox = false };
             var picture = new PictureBox { Image = MessageIcon.ToBitmap(), Location = new Point(12, 12), Size = new Size(32, 32) };
             var label = new Label { Text = Message, Location = new Point(56, 12), Size = new Size(332, 70) };
-            var okButton = new Button { Text = "OK", Location = new Point(313, 95), DialogResult = DialogResult.OK };
+            var okButton = new Button { Text = "OK", Location = new Point(313, 95) };
             okButton.Click += (sender, e) => frm.Close();
             frm.Controls.AddRange(new Control[] { picture, label, okButton });
             frm.AcceptButton = okButton;
