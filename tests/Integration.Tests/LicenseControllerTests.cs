@@ -24,12 +24,13 @@ namespace Integration.Tests
             return xml;
         }
 
-        /// <summary>Closes the message window titled with the product name and gives its message.</summary>
+        /// <summary>Closes the message window titled with the product name by its OK button and gives its message.</summary>
         private string CloseMessageWindow()
         {
             var window = Application.OpenForms.Cast<Form>().Single(form => form.Text == _product);
             var message = window.Controls.OfType<Label>().Single().Text;
-            window.Close();
+            window.Controls.OfType<Button>().Single(button => button.Text == "OK").PerformClick();
+            Assert.DoesNotContain(window, Application.OpenForms.Cast<Form>());
             return message;
         }
 
