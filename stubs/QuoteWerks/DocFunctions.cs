@@ -17,14 +17,14 @@ namespace QuoteWerks
         private readonly List<Document> _open = new List<Document>();
         private readonly List<Dictionary<string, string>> _saved = new List<Dictionary<string, string>>();
         private readonly string _userName;
-        private int _active = -1;
 
         public DocFunctions(string userName)
         {
             _userName = userName;
         }
 
-        private Document Active => _active < 0 ? null : _open[_active];
+        /// <summary>The newest open document is the active one.</summary>
+        private Document Active => _open.LastOrDefault();
 
         private static Dictionary<string, string> Copy(Dictionary<string, string> header)
         {
@@ -35,8 +35,12 @@ namespace QuoteWerks
         {
             if (header == null) { return 1; }
             _open.Add(new Document { Header = Copy(header) });
-            _active = _open.Count - 1;
             return 0;
+        }
+
+        private static bool Holds(Dictionary<string, string> header, string field, string value)
+        {
+            return header.TryGetValue(field, out var held) && held == value;
         }
 
         public string GetDocumentHeaderValue(string field)
@@ -59,20 +63,20 @@ namespace QuoteWerks
 
         public short DocumentNewFromTemplate(string templateName)
         {
-            return Open(_saved.FirstOrDefault(h => h.TryGetValue("DocName", out var name) && name == templateName));
+            return Open(_saved.FirstOrDefault(h => Holds(h, "DocName", templateName)));
         }
 
         public short DocumentOpen(string searchField, object searchValue)
         {
             var text = Convert.ToString(searchValue);
-            return Open(_saved.FirstOrDefault(h => h.TryGetValue(searchField, out var value) && value == text));
+            return Open(_saved.FirstOrDefault(h => Holds(h, searchField, text)));
         }
 
         public short DocumentSave()
         {
             if (Active == null) { return 1; }
             var docNo = GetDocumentHeaderValue("DocNo");
-            _saved.RemoveAll(h => h.TryGetValue("DocNo", out var value) && value == docNo);
+            _saved.RemoveAll(h => Holds(h, "DocNo", docNo));
             _saved.Add(Copy(Active.Header));
             Active.Changed = false;
             return 0;
@@ -81,8 +85,7 @@ namespace QuoteWerks
         public short DocumentClose()
         {
             if (Active == null) { return 1; }
-            _open.RemoveAt(_active);
-            _active = _open.Count - 1;
+            _open.RemoveAt(_open.Count - 1);
             return 0;
         }
 
@@ -90,11 +93,11 @@ namespace QuoteWerks
 
         public short DocumentOpenCount => (short)_open.Count;
 
-        public short GetActiveDocumentIndex => (short)_active;
+        public short GetActiveDocumentIndex => (short)(_open.Count - 1);
 
         public string DocumentInUseBy(string docNo)
         {
-            return _open.Any(d => d.Header.TryGetValue("DocNo", out var value) && value == docNo) ? _userName : "";
+            return _open.Any(d => Holds(d.Header, "DocNo", docNo)) ? _userName : "";
         }
 
         public short RefreshDisplay()
