@@ -34,7 +34,7 @@ namespace Example
             {
                 var licence = new XmlDocument();
                 licence.Load(args[2]);
-                var controller = new LicenseController(app, 5, "SelleTo Example");
+                var controller = new LicenseController(app, 5, "Example");
                 Console.WriteLine("LoadLicense: " + controller.LoadLicense(licence));
                 Console.WriteLine("LicenseState: " + controller.LicenseState);
                 Console.WriteLine("LicenseStatus: " + controller.LicenseStatus);

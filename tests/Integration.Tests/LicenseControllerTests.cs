@@ -15,7 +15,7 @@ namespace Integration.Tests
     public class LicenseControllerTests
     {
         private readonly QuoteWerks.Application _app = new QuoteWerks.Application("QW-1001", 5);
-        private readonly string _product = "SelleToTest" + Guid.NewGuid().ToString("N").Substring(0, 8);
+        private readonly string _product = "IntegrationTest" + Guid.NewGuid().ToString("N").Substring(0, 8);
 
         private static XmlDocument Xml(string text)
         {

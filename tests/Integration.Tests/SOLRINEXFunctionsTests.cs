@@ -21,7 +21,7 @@ namespace Integration.Tests
         [Fact]
         public void WriteToEventLogWritesOnlyForARegisteredSource()
         {
-            var registered = "SelleToLog" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            var registered = "IntegrationLog" + Guid.NewGuid().ToString("N").Substring(0, 8);
             var unregistered = registered + "X";
             SOLRINEXFunctions.SetupEventLog(registered);
             SOLRINEXFunctions.WriteToEventLog(registered, "written", EventLogEntryType.Warning, 2001);
