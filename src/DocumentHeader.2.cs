@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 
 namespace SelleTo
 {
@@ -51,12 +52,11 @@ namespace SelleTo
         /// </summary>
         public short CMID { get { return short.Parse(_QWApp.DocFunctions.GetDocumentHeaderValue("CMID")); } set { _QWApp.DocFunctions.SetDocumentHeaderValue("CMID", value.ToString(), false); } }
         /// <summary>
-        /// double.Parse and value.ToString both use the current culture, so a value only reads back
-        /// while the culture stays the same between write and read. For example, 12.5 is written as
-        /// "12,5" under a comma-decimal culture and parses correctly only under such a culture.
+        /// double.Parse and value.ToString both use the invariant culture, so 12.5 is written as
+        /// "12.5" and reads back the same under any thread culture.
         /// Empty stored text throws FormatException instead of giving zero.
         /// </summary>
-        public double CommissionAmount { get { return double.Parse(_QWApp.DocFunctions.GetDocumentHeaderValue("CommissionAmount")); } set { _QWApp.DocFunctions.SetDocumentHeaderValue("CommissionAmount", value.ToString(), false); } }
+        public double CommissionAmount { get { return double.Parse(_QWApp.DocFunctions.GetDocumentHeaderValue("CommissionAmount"), CultureInfo.InvariantCulture); } set { _QWApp.DocFunctions.SetDocumentHeaderValue("CommissionAmount", value.ToString(CultureInfo.InvariantCulture), false); } }
         public string CommissionStructure { get { return _QWApp.DocFunctions.GetDocumentHeaderValue("CommissionStructure"); } set { _QWApp.DocFunctions.SetDocumentHeaderValue("CommissionStructure", value, false); } }
         public Nullable<DateTime> CompletionDate { get { return GetQWDate("CompletionDate"); } set { _QWApp.DocFunctions.SetDocumentHeaderValue("CompletionDate", value.ToString(), false); } }
         public Nullable<DateTime> ContractEndDate { get { return GetQWDate("ContractEndDate"); } set { _QWApp.DocFunctions.SetDocumentHeaderValue("ContractEndDate", value.ToString(), false); } }

@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Windows.Forms;
 
 namespace SelleTo
@@ -15,17 +16,16 @@ namespace SelleTo
         public string CustomMemo05 { get => _QWApp.DocFunctions.GetDocumentHeaderValue("CustomMemo05"); set => _QWApp.DocFunctions.SetDocumentHeaderValue("CustomMemo05", value, false); }
 
         /// <summary>
-        /// The getter parses the header text with Double.Parse under the current culture, so an
+        /// The getter parses the header text with Double.Parse under the invariant culture, so an
         /// empty or non-numeric value throws FormatException instead of returning 0. The setter
-        /// writes value.ToString(), also in the current culture. Text written under one culture can
-        /// read back differently under another: "1,5" saved under a German culture parses as 15
-        /// under en-US, because the comma counts as a group separator there.
+        /// writes value.ToString(), also in the invariant culture, so 1.5 is saved as "1.5" and
+        /// reads back as 1.5 whatever culture the reading machine uses.
         /// </summary>
-        public double CustomNumber01 { get => Double.Parse(_QWApp.DocFunctions.GetDocumentHeaderValue("CustomNumber01")); set => _QWApp.DocFunctions.SetDocumentHeaderValue("CustomNumber01", value.ToString(), false); }
-        public double CustomNumber02 { get => Double.Parse(_QWApp.DocFunctions.GetDocumentHeaderValue("CustomNumber02")); set => _QWApp.DocFunctions.SetDocumentHeaderValue("CustomNumber02", value.ToString(), false); }
-        public double CustomNumber03 { get => Double.Parse(_QWApp.DocFunctions.GetDocumentHeaderValue("CustomNumber03")); set => _QWApp.DocFunctions.SetDocumentHeaderValue("CustomNumber03", value.ToString(), false); }
-        public double CustomNumber04 { get => Double.Parse(_QWApp.DocFunctions.GetDocumentHeaderValue("CustomNumber04")); set => _QWApp.DocFunctions.SetDocumentHeaderValue("CustomNumber04", value.ToString(), false); }
-        public double CustomNumber05 { get => Double.Parse(_QWApp.DocFunctions.GetDocumentHeaderValue("CustomNumber05")); set => _QWApp.DocFunctions.SetDocumentHeaderValue("CustomNumber05", value.ToString(), false); }
+        public double CustomNumber01 { get => Double.Parse(_QWApp.DocFunctions.GetDocumentHeaderValue("CustomNumber01"), CultureInfo.InvariantCulture); set => _QWApp.DocFunctions.SetDocumentHeaderValue("CustomNumber01", value.ToString(CultureInfo.InvariantCulture), false); }
+        public double CustomNumber02 { get => Double.Parse(_QWApp.DocFunctions.GetDocumentHeaderValue("CustomNumber02"), CultureInfo.InvariantCulture); set => _QWApp.DocFunctions.SetDocumentHeaderValue("CustomNumber02", value.ToString(CultureInfo.InvariantCulture), false); }
+        public double CustomNumber03 { get => Double.Parse(_QWApp.DocFunctions.GetDocumentHeaderValue("CustomNumber03"), CultureInfo.InvariantCulture); set => _QWApp.DocFunctions.SetDocumentHeaderValue("CustomNumber03", value.ToString(CultureInfo.InvariantCulture), false); }
+        public double CustomNumber04 { get => Double.Parse(_QWApp.DocFunctions.GetDocumentHeaderValue("CustomNumber04"), CultureInfo.InvariantCulture); set => _QWApp.DocFunctions.SetDocumentHeaderValue("CustomNumber04", value.ToString(CultureInfo.InvariantCulture), false); }
+        public double CustomNumber05 { get => Double.Parse(_QWApp.DocFunctions.GetDocumentHeaderValue("CustomNumber05"), CultureInfo.InvariantCulture); set => _QWApp.DocFunctions.SetDocumentHeaderValue("CustomNumber05", value.ToString(CultureInfo.InvariantCulture), false); }
 
         /// <summary>
         /// Text fields pass the string through unchanged in both directions, the same way the memo

@@ -1,5 +1,6 @@
 using Microsoft.CSharp.RuntimeBinder;
 using System;
+using System.Globalization;
 using System.Windows.Forms;
 
 namespace SelleTo
@@ -18,12 +19,11 @@ namespace SelleTo
         public string CustomText27 { get => _QWApp.DocFunctions.GetDocumentHeaderValue("CustomText27"); set => _QWApp.DocFunctions.SetDocumentHeaderValue("CustomText27", value, false); }
         public string CustomText28 { get => _QWApp.DocFunctions.GetDocumentHeaderValue("CustomText28"); set => _QWApp.DocFunctions.SetDocumentHeaderValue("CustomText28", value, false); }
         /// <summary>
-        /// double.Parse and ToString both use the current culture, so reads and writes agree only
-        /// while the application uses the same number format. Under a comma-decimal culture, 1.5 is
-        /// written as "1,5". Empty or non-numeric text throws on read.
+        /// double.Parse and ToString both use the invariant culture, so 1.5 is written as "1.5"
+        /// under any thread culture. Empty or non-numeric text throws on read.
         /// </summary>
-        public double DepositAmount { get => double.Parse(_QWApp.DocFunctions.GetDocumentHeaderValue("DepositAmount")); set => _QWApp.DocFunctions.SetDocumentHeaderValue("DepositAmount", value.ToString(), false); }
-        public double DepositAmountRef { get => double.Parse(_QWApp.DocFunctions.GetDocumentHeaderValue("DepositAmountRef")); set => _QWApp.DocFunctions.SetDocumentHeaderValue("DepositAmountRef", value.ToString(), false); }
+        public double DepositAmount { get => double.Parse(_QWApp.DocFunctions.GetDocumentHeaderValue("DepositAmount"), CultureInfo.InvariantCulture); set => _QWApp.DocFunctions.SetDocumentHeaderValue("DepositAmount", value.ToString(CultureInfo.InvariantCulture), false); }
+        public double DepositAmountRef { get => double.Parse(_QWApp.DocFunctions.GetDocumentHeaderValue("DepositAmountRef"), CultureInfo.InvariantCulture); set => _QWApp.DocFunctions.SetDocumentHeaderValue("DepositAmountRef", value.ToString(CultureInfo.InvariantCulture), false); }
         public string DepositMethodData { get => _QWApp.DocFunctions.GetDocumentHeaderValue("DepositMethodData"); set => _QWApp.DocFunctions.SetDocumentHeaderValue("DepositMethodData", value, false); }
         /// <summary>
         /// int.Parse throws on empty text, on a fraction such as "2.0", and on values outside the
@@ -47,11 +47,11 @@ namespace SelleTo
         /// <summary>
         /// The culture and empty-text rules of DepositAmount apply here too.
         /// </summary>
-        public double ExchangeRate { get => double.Parse(_QWApp.DocFunctions.GetDocumentHeaderValue("ExchangeRate")); set => _QWApp.DocFunctions.SetDocumentHeaderValue("ExchangeRate", value.ToString(), false); }
+        public double ExchangeRate { get => double.Parse(_QWApp.DocFunctions.GetDocumentHeaderValue("ExchangeRate"), CultureInfo.InvariantCulture); set => _QWApp.DocFunctions.SetDocumentHeaderValue("ExchangeRate", value.ToString(CultureInfo.InvariantCulture), false); }
         public DateTime? ExpectedCloseDate { get => GetQWDate("ExpectedCloseDate"); set => _QWApp.DocFunctions.SetDocumentHeaderValue("ExpectedCloseDate", value.ToString(), false); }
         public DateTime? ExpirationDate { get => GetQWDate("ExpirationDate"); set => _QWApp.DocFunctions.SetDocumentHeaderValue("ExpirationDate", value.ToString(), false); }
         public DateTime? ExtraDate01 { get => GetQWDate("ExtraDate01"); set => _QWApp.DocFunctions.SetDocumentHeaderValue("ExtraDate01", value.ToString(), false); }
-        public double ExtraDbl01 { get => double.Parse(_QWApp.DocFunctions.GetDocumentHeaderValue("ExtraDbl01")); set => _QWApp.DocFunctions.SetDocumentHeaderValue("ExtraDbl01", value.ToString(), false); }
+        public double ExtraDbl01 { get => double.Parse(_QWApp.DocFunctions.GetDocumentHeaderValue("ExtraDbl01"), CultureInfo.InvariantCulture); set => _QWApp.DocFunctions.SetDocumentHeaderValue("ExtraDbl01", value.ToString(CultureInfo.InvariantCulture), false); }
         /// <summary>
         /// The int.Parse rules of DocAttributes apply here too.
         /// </summary>

@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Windows.Forms;
 using Microsoft.Win32;
 
@@ -29,17 +30,16 @@ namespace SelleTo {
     public double GrandTotal {
 
       get {
-        // The stored text must be a number in the current thread culture's format. Empty or
+        // The stored text must be a number in the invariant culture's format. Empty or
         // non-numeric text throws FormatException, and null throws ArgumentNullException. The
         // other double fields follow the same rule.
-        return double.Parse(_QWApp.DocFunctions.GetDocumentHeaderValue("GrandTotal"));
+        return double.Parse(_QWApp.DocFunctions.GetDocumentHeaderValue("GrandTotal"), CultureInfo.InvariantCulture);
       }
 
       set {
-        // ToString also uses the current culture, so a value written and read back under the same
-        // culture parses again. For example, 1234.5 is written as "1234.5" where the decimal
-        // separator is a period.
-        _QWApp.DocFunctions.SetDocumentHeaderValue("GrandTotal", value.ToString(), false);
+        // ToString also uses the invariant culture, so 1234.5 is written as "1234.5" under any
+        // thread culture and parses again.
+        _QWApp.DocFunctions.SetDocumentHeaderValue("GrandTotal", value.ToString(CultureInfo.InvariantCulture), false);
       }
 
     }
@@ -47,11 +47,11 @@ namespace SelleTo {
     public double GSTTax {
 
       get {
-        return double.Parse(_QWApp.DocFunctions.GetDocumentHeaderValue("GSTTax"));
+        return double.Parse(_QWApp.DocFunctions.GetDocumentHeaderValue("GSTTax"), CultureInfo.InvariantCulture);
       }
 
       set {
-        _QWApp.DocFunctions.SetDocumentHeaderValue("GSTTax", value.ToString(), false);
+        _QWApp.DocFunctions.SetDocumentHeaderValue("GSTTax", value.ToString(CultureInfo.InvariantCulture), false);
       }
 
     }
@@ -74,11 +74,11 @@ namespace SelleTo {
     public double GSTTaxRate {
 
       get {
-        return double.Parse(_QWApp.DocFunctions.GetDocumentHeaderValue("GSTTaxRate"));
+        return double.Parse(_QWApp.DocFunctions.GetDocumentHeaderValue("GSTTaxRate"), CultureInfo.InvariantCulture);
       }
 
       set {
-        _QWApp.DocFunctions.SetDocumentHeaderValue("GSTTaxRate", value.ToString(), false);
+        _QWApp.DocFunctions.SetDocumentHeaderValue("GSTTaxRate", value.ToString(CultureInfo.InvariantCulture), false);
       }
 
     }
@@ -173,11 +173,11 @@ namespace SelleTo {
     public double LocalTax {
 
       get {
-        return double.Parse(_QWApp.DocFunctions.GetDocumentHeaderValue("LocalTax"));
+        return double.Parse(_QWApp.DocFunctions.GetDocumentHeaderValue("LocalTax"), CultureInfo.InvariantCulture);
       }
 
       set {
-        _QWApp.DocFunctions.SetDocumentHeaderValue("LocalTax", value.ToString(), false);
+        _QWApp.DocFunctions.SetDocumentHeaderValue("LocalTax", value.ToString(CultureInfo.InvariantCulture), false);
       }
 
     }
@@ -185,11 +185,11 @@ namespace SelleTo {
     public double LocalTaxRate {
 
       get {
-        return double.Parse(_QWApp.DocFunctions.GetDocumentHeaderValue("LocalTaxRate"));
+        return double.Parse(_QWApp.DocFunctions.GetDocumentHeaderValue("LocalTaxRate"), CultureInfo.InvariantCulture);
       }
 
       set {
-        _QWApp.DocFunctions.SetDocumentHeaderValue("LocalTaxRate", value.ToString(), false);
+        _QWApp.DocFunctions.SetDocumentHeaderValue("LocalTaxRate", value.ToString(CultureInfo.InvariantCulture), false);
       }
 
     }

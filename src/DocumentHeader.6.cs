@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 
 namespace SelleTo
 {
@@ -21,19 +22,19 @@ namespace SelleTo
         }
 
         /// <summary>
-        /// double.Parse and ToString both use the current culture, so text written under one
-        /// culture can read back differently under another. For example, "12,5" parses as 125 under
-        /// en-US. Empty text throws FormatException and null throws ArgumentNullException.
+        /// double.Parse and ToString both use the invariant culture, so 12.5 is written as "12.5"
+        /// and reads back the same under any thread culture. Empty text throws FormatException and
+        /// null throws ArgumentNullException.
         /// </summary>
         public double ProfitAmount
         {
             get
             {
-                return double.Parse(_QWApp.DocFunctions.GetDocumentHeaderValue("ProfitAmount"));
+                return double.Parse(_QWApp.DocFunctions.GetDocumentHeaderValue("ProfitAmount"), CultureInfo.InvariantCulture);
             }
             set
             {
-                _QWApp.DocFunctions.SetDocumentHeaderValue("ProfitAmount", value.ToString(), false);
+                _QWApp.DocFunctions.SetDocumentHeaderValue("ProfitAmount", value.ToString(CultureInfo.InvariantCulture), false);
             }
         }
 
@@ -243,31 +244,31 @@ namespace SelleTo
             }
         }
         /// <summary>
-        /// Culture-dependent text like ProfitAmount. The getter throws on empty text.
+        /// Invariant-culture text like ProfitAmount. The getter throws on empty text.
         /// </summary>
         public double ShippingAmount
         {
             get
             {
-                return double.Parse(_QWApp.DocFunctions.GetDocumentHeaderValue("ShippingAmount"));
+                return double.Parse(_QWApp.DocFunctions.GetDocumentHeaderValue("ShippingAmount"), CultureInfo.InvariantCulture);
             }
             set
             {
-                _QWApp.DocFunctions.SetDocumentHeaderValue("ShippingAmount", value.ToString(), false);
+                _QWApp.DocFunctions.SetDocumentHeaderValue("ShippingAmount", value.ToString(CultureInfo.InvariantCulture), false);
             }
         }
         /// <summary>
-        /// Culture-dependent text like ProfitAmount. The getter throws on empty text.
+        /// Invariant-culture text like ProfitAmount. The getter throws on empty text.
         /// </summary>
         public double ShippingCost
         {
             get
             {
-                return double.Parse(_QWApp.DocFunctions.GetDocumentHeaderValue("ShippingCost"));
+                return double.Parse(_QWApp.DocFunctions.GetDocumentHeaderValue("ShippingCost"), CultureInfo.InvariantCulture);
             }
             set
             {
-                _QWApp.DocFunctions.SetDocumentHeaderValue("ShippingCost", value.ToString(), false);
+                _QWApp.DocFunctions.SetDocumentHeaderValue("ShippingCost", value.ToString(CultureInfo.InvariantCulture), false);
             }
         }
         public string ShippingPricingMethod

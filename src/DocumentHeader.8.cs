@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 
@@ -14,12 +15,12 @@ namespace SelleTo
         }
         public double SubTotal
         {
-            // Parsing uses the current culture, so the stored text must match that culture's
-            // number format. Empty or non-numeric text throws.
-            get { return double.Parse(_QWApp.DocFunctions.GetDocumentHeaderValue("SubTotal")); }
-            // Written with the current culture's ToString, so it reads back through double.Parse
-            // under the same culture.
-            set { _QWApp.DocFunctions.SetDocumentHeaderValue("SubTotal", value.ToString(), false); }
+            // Parsing uses the invariant culture, so the stored text must match its number
+            // format. Empty or non-numeric text throws.
+            get { return double.Parse(_QWApp.DocFunctions.GetDocumentHeaderValue("SubTotal"), CultureInfo.InvariantCulture); }
+            // Written with the invariant culture's ToString, so it reads back through double.Parse
+            // under any thread culture.
+            set { _QWApp.DocFunctions.SetDocumentHeaderValue("SubTotal", value.ToString(CultureInfo.InvariantCulture), false); }
         }
         public bool Superceeded
         {
@@ -55,8 +56,8 @@ namespace SelleTo
         }
         public double TotalTax
         {
-            get { return double.Parse(_QWApp.DocFunctions.GetDocumentHeaderValue("TotalTax")); }
-            set { _QWApp.DocFunctions.SetDocumentHeaderValue("TotalTax", value.ToString(), false); }
+            get { return double.Parse(_QWApp.DocFunctions.GetDocumentHeaderValue("TotalTax"), CultureInfo.InvariantCulture); }
+            set { _QWApp.DocFunctions.SetDocumentHeaderValue("TotalTax", value.ToString(CultureInfo.InvariantCulture), false); }
         }
         public string TransactionLog
         {

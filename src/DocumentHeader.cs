@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Windows.Forms;
 using System.Data.OleDb;
 using QuoteWerks;
@@ -54,17 +55,16 @@ namespace SelleTo
         {
             get
             {
-                // Double.Parse uses the current culture. It throws on blank or non-numeric text,
+                // Double.Parse uses the invariant culture. It throws on blank or non-numeric text,
                 // so an empty header field makes this getter throw instead of returning 0.
-                return Double.Parse(_QWApp.DocFunctions.GetDocumentHeaderValue("AdditionalCharge"));
+                return Double.Parse(_QWApp.DocFunctions.GetDocumentHeaderValue("AdditionalCharge"), CultureInfo.InvariantCulture);
             }
 
             set
             {
-                // ToString also uses the current culture, so 12.5 is written as "12,5" under a
-                // comma-decimal culture. It parses back the same only while the culture is
-                // unchanged.
-                _QWApp.DocFunctions.SetDocumentHeaderValue("AdditionalCharge", value.ToString(), false);
+                // ToString also uses the invariant culture, so 12.5 is written as "12.5" under
+                // any thread culture and parses back the same.
+                _QWApp.DocFunctions.SetDocumentHeaderValue("AdditionalCharge", value.ToString(CultureInfo.InvariantCulture), false);
             }
         }
 
@@ -87,12 +87,12 @@ namespace SelleTo
             {
                 // Every Alternate amount below follows the same parsing and culture rules as
                 // AdditionalCharge.
-                return Double.Parse(_QWApp.DocFunctions.GetDocumentHeaderValue("AlternateAdditionalCharge"));
+                return Double.Parse(_QWApp.DocFunctions.GetDocumentHeaderValue("AlternateAdditionalCharge"), CultureInfo.InvariantCulture);
             }
 
             set
             {
-                _QWApp.DocFunctions.SetDocumentHeaderValue("AlternateAdditionalCharge", value.ToString(), false);
+                _QWApp.DocFunctions.SetDocumentHeaderValue("AlternateAdditionalCharge", value.ToString(CultureInfo.InvariantCulture), false);
             }
         }
 
@@ -113,12 +113,12 @@ namespace SelleTo
         {
             get
             {
-                return Double.Parse(_QWApp.DocFunctions.GetDocumentHeaderValue("AlternateDepositAmount"));
+                return Double.Parse(_QWApp.DocFunctions.GetDocumentHeaderValue("AlternateDepositAmount"), CultureInfo.InvariantCulture);
             }
 
             set
             {
-                _QWApp.DocFunctions.SetDocumentHeaderValue("AlternateDepositAmount", value.ToString(), false);
+                _QWApp.DocFunctions.SetDocumentHeaderValue("AlternateDepositAmount", value.ToString(CultureInfo.InvariantCulture), false);
             }
         }
 
@@ -126,12 +126,12 @@ namespace SelleTo
         {
             get
             {
-                return Double.Parse(_QWApp.DocFunctions.GetDocumentHeaderValue("AlternateGrandTotal"));
+                return Double.Parse(_QWApp.DocFunctions.GetDocumentHeaderValue("AlternateGrandTotal"), CultureInfo.InvariantCulture);
             }
 
             set
             {
-                _QWApp.DocFunctions.SetDocumentHeaderValue("AlternateGrandTotal", value.ToString(), false);
+                _QWApp.DocFunctions.SetDocumentHeaderValue("AlternateGrandTotal", value.ToString(CultureInfo.InvariantCulture), false);
             }
         }
 
@@ -139,12 +139,12 @@ namespace SelleTo
         {
             get
             {
-                return Double.Parse(_QWApp.DocFunctions.GetDocumentHeaderValue("AlternateGSTTax"));
+                return Double.Parse(_QWApp.DocFunctions.GetDocumentHeaderValue("AlternateGSTTax"), CultureInfo.InvariantCulture);
             }
 
             set
             {
-                _QWApp.DocFunctions.SetDocumentHeaderValue("AlternateGSTTax", value.ToString(), false);
+                _QWApp.DocFunctions.SetDocumentHeaderValue("AlternateGSTTax", value.ToString(CultureInfo.InvariantCulture), false);
             }
         }
 
@@ -152,12 +152,12 @@ namespace SelleTo
         {
             get
             {
-                return Double.Parse(_QWApp.DocFunctions.GetDocumentHeaderValue("AlternateLocalTax"));
+                return Double.Parse(_QWApp.DocFunctions.GetDocumentHeaderValue("AlternateLocalTax"), CultureInfo.InvariantCulture);
             }
 
             set
             {
-                _QWApp.DocFunctions.SetDocumentHeaderValue("AlternateLocalTax", value.ToString(), false);
+                _QWApp.DocFunctions.SetDocumentHeaderValue("AlternateLocalTax", value.ToString(CultureInfo.InvariantCulture), false);
             }
         }
 
@@ -165,12 +165,12 @@ namespace SelleTo
         {
             get
             {
-                return Double.Parse(_QWApp.DocFunctions.GetDocumentHeaderValue("AlternateShippingAmount"));
+                return Double.Parse(_QWApp.DocFunctions.GetDocumentHeaderValue("AlternateShippingAmount"), CultureInfo.InvariantCulture);
             }
 
             set
             {
-                _QWApp.DocFunctions.SetDocumentHeaderValue("AlternateShippingAmount", value.ToString(), false);
+                _QWApp.DocFunctions.SetDocumentHeaderValue("AlternateShippingAmount", value.ToString(CultureInfo.InvariantCulture), false);
             }
         }
 
@@ -178,12 +178,12 @@ namespace SelleTo
         {
             get
             {
-                return Double.Parse(_QWApp.DocFunctions.GetDocumentHeaderValue("AlternateSubTotal"));
+                return Double.Parse(_QWApp.DocFunctions.GetDocumentHeaderValue("AlternateSubTotal"), CultureInfo.InvariantCulture);
             }
 
             set
             {
-                _QWApp.DocFunctions.SetDocumentHeaderValue("AlternateSubTotal", value.ToString(), false);
+                _QWApp.DocFunctions.SetDocumentHeaderValue("AlternateSubTotal", value.ToString(CultureInfo.InvariantCulture), false);
             }
         }
 
@@ -191,12 +191,12 @@ namespace SelleTo
         {
             get
             {
-                return Double.Parse(_QWApp.DocFunctions.GetDocumentHeaderValue("AlternateTotalTax"));
+                return Double.Parse(_QWApp.DocFunctions.GetDocumentHeaderValue("AlternateTotalTax"), CultureInfo.InvariantCulture);
             }
 
             set
             {
-                _QWApp.DocFunctions.SetDocumentHeaderValue("AlternateTotalTax", value.ToString(), false);
+                _QWApp.DocFunctions.SetDocumentHeaderValue("AlternateTotalTax", value.ToString(CultureInfo.InvariantCulture), false);
             }
         }
 

@@ -61,15 +61,18 @@ namespace Integration.Tests
         }
 
         [Fact]
-        public void NumberFieldsFollowTheCurrentCultureAndThrowOnEmptyOrBadText()
+        public void NumberFieldsReadBackUnderAnotherCultureAndThrowOnEmptyOrBadText()
         {
             var culture = Thread.CurrentThread.CurrentCulture;
             try
             {
                 Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
                 _header.SubTotal = 12.5;
-                Assert.Equal("12,5", _app.DocFunctions.GetDocumentHeaderValue("SubTotal"));
+                _header.CustomNumber01 = 1.5;
+                Assert.Equal("12.5", _app.DocFunctions.GetDocumentHeaderValue("SubTotal"));
+                Thread.CurrentThread.CurrentCulture = new CultureInfo("en-US");
                 Assert.Equal(12.5, _header.SubTotal);
+                Assert.Equal(1.5, _header.CustomNumber01);
             }
             finally
             {
