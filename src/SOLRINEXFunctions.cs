@@ -77,9 +77,12 @@ namespace SelleTo
         {
             if (e.Index == tabControl.SelectedIndex)
             {
-                e.Graphics.DrawString(tabControl.TabPages[e.Index].Text,
-                    new Font(tabControl.Font, FontStyle.Bold), colour,
-                    new PointF(e.Bounds.X + 3, e.Bounds.Y + 3));
+                using (var boldFont = new Font(tabControl.Font, FontStyle.Bold))
+                {
+                    e.Graphics.DrawString(tabControl.TabPages[e.Index].Text,
+                        boldFont, colour,
+                        new PointF(e.Bounds.X + 3, e.Bounds.Y + 3));
+                }
             }
             else
             {
