@@ -1,5 +1,4 @@
 using System.Windows.Forms;
-using QuoteWerks = QuoteWerksCOMServer.Quote;
 
 namespace SelleTo
 {

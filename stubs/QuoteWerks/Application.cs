@@ -48,12 +48,3 @@ namespace QuoteWerks
         }
     }
 }
-
-namespace QuoteWerksCOMServer
-{
-    /// <summary>The application object under the name that src/DocumentHeader.ShipToCountry-SoldToState.cs aliases.</summary>
-    public class Quote : QuoteWerks.Application
-    {
-        public Quote(string serialNumber, int totalUsers) : base(serialNumber, totalUsers) { }
-    }
-}
