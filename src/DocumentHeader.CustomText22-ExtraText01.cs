@@ -1,7 +1,5 @@
-using Microsoft.CSharp.RuntimeBinder;
 using System;
 using System.Globalization;
-using System.Windows.Forms;
 
 namespace SelleTo
 {

@@ -1,7 +1,5 @@
 using System;
 using System.Globalization;
-using System.Windows.Forms;
-using Microsoft.Win32;
 
 namespace SelleTo {
   public partial class DocumentHeader {

@@ -1,7 +1,5 @@
 using System;
 using System.Globalization;
-using System.Windows.Forms;
-using System.Data.OleDb;
 using QuoteWerks;
 
 namespace SelleTo

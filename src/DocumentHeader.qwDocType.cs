@@ -1,5 +1,3 @@
-using QuoteWerks;
-
 namespace SelleTo
 {
     public partial class DocumentHeader
