@@ -105,9 +105,8 @@ namespace SelleTo
             }
             else
             {
-                object cntrlType = cntrl.GetType();
-                PropertyInfo propertyType = ((Type)cntrlType).GetProperty(property.Name);
-                propertyType.SetValue(cntrl, value);
+                PropertyInfo controlProperty = cntrl.GetType().GetProperty(property.Name);
+                controlProperty.SetValue(cntrl, value);
             }
         }
         #endregion
