@@ -1,6 +1,6 @@
 namespace SelleTo
 {
-    #region Structures
+    #region "Document Header Properties"
 
     public partial class DocumentHeader
     {

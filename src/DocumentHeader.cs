@@ -4,12 +4,12 @@ using QuoteWerks;
 
 namespace SelleTo
 {
+    /// <summary>
+    /// This is a typed wrapper over the header fields of the open quote document. Every value
+    /// passes through the application as text.
+    /// </summary>
     public partial class DocumentHeader
     {
-        /// <summary>
-        /// This is a typed wrapper over the header fields of the open quote document. Every value
-        /// passes through the application as text.
-        /// </summary>
         private QuoteWerks.Application _QWApp;
         private int _org_id;
         private int _person_id;
